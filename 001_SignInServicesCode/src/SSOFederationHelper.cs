@@ -1,0 +1,33 @@
+using System;
+using System.Web;
+using System.Web.Configuration;
+using SignInServices.Common;
+
+namespace SignInServices.Code
+{
+    static class SSOFederationHelper
+    {
+        static ISSOFederation innerInstance = null;
+
+        public static ISSOFederation FederationObject
+        {
+            // The first call loads and caches the provider; later calls return the same object. If
+            // loading yields null, every call tries to load it again.
+            get
+            {
+                if(innerInstance == null)
+                    innerInstance = loadFederationType();
+                return innerInstance;
+            }
+        }
+
+        static ISSOFederation loadFederationType()
+        {
+            string federationTypeName = WebConfigurationManager.AppSettings["federationType"];
+            Type t = Type.GetType(federationTypeName);
+            object o = Activator.CreateInstance(t);
+            // Gives null if the created type does not implement ISSOFederation.
+            return o as ISSOFederation;
+        }
+    }
+}
