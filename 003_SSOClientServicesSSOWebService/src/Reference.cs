@@ -17,6 +17,174 @@ namespace SSOClientServices.SSOWebService {
         Error = 3,
     }
     
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AuthenticatedUser", Namespace="http://schemas.datacontract.org/2004/07/SignInServices.Common")]
+    public partial class AuthenticatedUser : object {
+        
+        private System.DateTime CreationDateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime CreationDate {
+            get {
+                return this.CreationDateField;
+            }
+            set {
+                this.CreationDateField = value;
+            }
+        }
+        
+        private string EmailField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email {
+            get {
+                return this.EmailField;
+            }
+            set {
+                this.EmailField = value;
+            }
+        }
+        
+        private bool IsActiveField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsActive {
+            get {
+                return this.IsActiveField;
+            }
+            set {
+                this.IsActiveField = value;
+            }
+        }
+        
+        private object KeyField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public object Key {
+            get {
+                return this.KeyField;
+            }
+            set {
+                this.KeyField = value;
+            }
+        }
+        
+        private System.DateTime LastLockOutDateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime LastLockOutDate {
+            get {
+                return this.LastLockOutDateField;
+            }
+            set {
+                this.LastLockOutDateField = value;
+            }
+        }
+        
+        private System.DateTime LastLoginDateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime LastLoginDate {
+            get {
+                return this.LastLoginDateField;
+            }
+            set {
+                this.LastLoginDateField = value;
+            }
+        }
+        
+        private System.DateTime LastPasswordChangeDateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime LastPasswordChangeDate {
+            get {
+                return this.LastPasswordChangeDateField;
+            }
+            set {
+                this.LastPasswordChangeDateField = value;
+            }
+        }
+        
+        private string PasswordField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Password {
+            get {
+                return this.PasswordField;
+            }
+            set {
+                this.PasswordField = value;
+            }
+        }
+        
+        private string UserNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string UserName {
+            get {
+                return this.UserNameField;
+            }
+            set {
+                this.UserNameField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SSOInvalidPasswordException", Namespace="http://schemas.datacontract.org/2004/07/SignInServices.Common")]
+    public partial class SSOInvalidPasswordException : object {
+        
+        private string MessageField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message {
+            get {
+                return this.MessageField;
+            }
+            set {
+                this.MessageField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SSOUserAlreadyExistsException", Namespace="http://schemas.datacontract.org/2004/07/SignInServices.Common")]
+    public partial class SSOUserAlreadyExistsException : object {
+        
+        private string MessageField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message {
+            get {
+                return this.MessageField;
+            }
+            set {
+                this.MessageField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SSOUserDoesNotExistException", Namespace="http://schemas.datacontract.org/2004/07/SignInServices.Common")]
+    public partial class SSOUserDoesNotExistException : object {
+        
+        private string MessageField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message {
+            get {
+                return this.MessageField;
+            }
+            set {
+                this.MessageField = value;
+            }
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SSOWebService.ISSO")]
     public interface ISSO {
