@@ -68,6 +68,11 @@ namespace SignInServices.Code
             return users.FirstOrDefault(u => Matches(u.UserName, userName));
         }
 
+        static AuthenticatedUser WithEmail(List<AuthenticatedUser> users, string emailAddress)
+        {
+            return users.FirstOrDefault(u => Matches(u.Email, emailAddress));
+        }
+
         #endregion Store
 
         public void CreateUser(string userName, string password, string eMail, bool isActive)
@@ -138,7 +143,7 @@ namespace SignInServices.Code
                 string password = BitConverter.ToString(bytes).Replace("-", "");
                 bool found = Write(users =>
                 {
-                    var user = users.FirstOrDefault(u => Matches(u.Email, emailAddress));
+                    var user = WithEmail(users, emailAddress);
                     if (user == null)
                         return false;
                     user.Password = SSOHelper.HashPassword(password);
@@ -196,7 +201,7 @@ namespace SignInServices.Code
 
         public AuthenticatedUser GetUserByEmail(string emailAddress)
         {
-            return Read(users => users.FirstOrDefault(u => Matches(u.Email, emailAddress)));
+            return Read(users => WithEmail(users, emailAddress));
         }
 
         public AuthenticatedUser GetUserByID(int id)
