@@ -8,6 +8,7 @@ namespace SignInServices.Code
     static class SSOFederationHelper
     {
         static ISSOFederation innerInstance = null;
+        static readonly object instanceLock = new object();
 
         public static ISSOFederation FederationObject
         {
@@ -15,9 +16,12 @@ namespace SignInServices.Code
             // loading yields null, every call tries to load it again.
             get
             {
-                if(innerInstance == null)
-                    innerInstance = loadFederationType();
-                return innerInstance;
+                lock (instanceLock)
+                {
+                    if(innerInstance == null)
+                        innerInstance = loadFederationType();
+                    return innerInstance;
+                }
             }
         }
 

@@ -11,13 +11,15 @@ namespace SignInServices.Code
 
     /// <summary>
     /// The user store that web.config's federationType names: the users live in App_Data/Users.xml under
-    /// the site's root, who is signed in is kept in memory.
+    /// the site's root and their password hashes in App_Data/Passwords.xml, who is signed in is kept in memory.
     /// </summary>
     public class XmlSSOFederation : ISSOFederation
     {
         static readonly object storeLock = new object();
         static readonly DataContractSerializer serializer = new DataContractSerializer(typeof(List<AuthenticatedUser>));
+        static readonly DataContractSerializer passwordSerializer = new DataContractSerializer(typeof(Dictionary<int, string>));
         readonly string storePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "Users.xml");
+        readonly string passwordPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "Passwords.xml");
         readonly HashSet<string> signedIn = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         #region Store
@@ -30,9 +32,18 @@ namespace SignInServices.Code
             lock (storeLock)
             {
                 var users = new List<AuthenticatedUser>();
+                var passwords = new Dictionary<int, string>();
                 if (File.Exists(storePath))
                     using (var stream = File.OpenRead(storePath))
                         users = (List<AuthenticatedUser>)serializer.ReadObject(stream);
+                if (File.Exists(passwordPath))
+                    using (var stream = File.OpenRead(passwordPath))
+                        passwords = (Dictionary<int, string>)passwordSerializer.ReadObject(stream);
+                foreach (var user in users)
+                {
+                    passwords.TryGetValue((int)user.Key, out string password);
+                    user.Password = password;
+                }
                 return query(users);
             }
         }
@@ -49,6 +60,8 @@ namespace SignInServices.Code
                 Directory.CreateDirectory(Path.GetDirectoryName(storePath));
                 using (var stream = File.Create(storePath))
                     serializer.WriteObject(stream, users);
+                using (var stream = File.Create(passwordPath))
+                    passwordSerializer.WriteObject(stream, users.ToDictionary(u => (int)u.Key, u => u.Password));
                 return true;
             });
         }

@@ -49,7 +49,6 @@ namespace SignInServices.Common
        /// Gets or sets the password.
        /// </summary>
        /// <value>The password.</value>
-       [DataMemberAttribute]
        public string Password
        {
            get { return _password; }

@@ -57,8 +57,9 @@ namespace SSO.Tests
             string name = Register(client);
             client.UpdateUser(name, "changed", "new@example.test", false);
             var user = client.GetUserByName(name);
-            Assert.Equal(new[] { "changed", "new@example.test" }, new[] { user.Password, user.Email });
+            Assert.Equal("new@example.test", user.Email);
             Assert.False(user.IsActive);
+            Assert.True(client.ChangePassword(name, "changed", "again"));
 
             client.DeleteUser(name);
             Assert.False(client.UserExists(name));
@@ -71,6 +72,7 @@ namespace SSO.Tests
             string name = Register(client);
             var user = client.GetUserByName(name);
             Assert.Equal(name, user.UserName);
+            Assert.Null(user.Password);
             Assert.True(user.CreationDate > DateTime.Now.AddMinutes(-5));
             Assert.Equal(name, client.GetUserByEmail(user.Email.ToUpper()).UserName);
             Assert.Equal(name, client.GetUserByID((int)user.Key).UserName);
@@ -148,7 +150,7 @@ namespace SSO.Tests
             var federation = new XmlSSOFederation();
             string name = "user" + Guid.NewGuid().ToString("N");
             federation.CreateUser(name, "secret", name + "@example.test", true);
-            Assert.Equal("secret", federation.RetrievePassword(name));
+            Assert.NotEqual("secret", federation.RetrievePassword(name));
             Assert.Null(federation.RetrievePassword(name + "x"));
 
             // The tests' own configuration names no SMTP server, so the mail cannot be sent.
