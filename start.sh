@@ -5,12 +5,12 @@
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
 port=${1:-8080}
-site=${SSO_SITE:-$root/001_SignInServicesCode}
+site=${SSO_SITE:-$root/SignInServices.Code}
 maildir=${SSO_MAILDIR:-$root/maildir}
-dotnet build "$root/001_SignInServicesCode" -nologo -v q
-if [ "$site" != "$root/001_SignInServicesCode" ]; then
+dotnet build "$root/SignInServices.Code" -nologo -v q
+if [ "$site" != "$root/SignInServices.Code" ]; then
     mkdir -p "$site"
-    cp -r "$root/001_SignInServicesCode/"{SSO.svc,web.config,bin} "$site"
+    cp -r "$root/SignInServices.Code/"{SSO.svc,web.config,bin} "$site"
 fi
 run=$(mktemp -d)
 trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$run"' EXIT
