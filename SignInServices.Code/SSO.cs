@@ -50,9 +50,9 @@ namespace SignInServices.Code
             return Federation.UserExists(userName);
         }
 
-        public bool ChangePassword(string userName, string oldPaassword, string newPassword)
+        public bool ChangePassword(string userName, string oldPassword, string newPassword)
         {
-            return Federation.ChangePassword(userName, oldPaassword, newPassword);
+            return Federation.ChangePassword(userName, oldPassword, newPassword);
         }
 
         public IList<AuthenticatedUser> GetUsers(int index, int count)

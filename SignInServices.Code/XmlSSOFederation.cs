@@ -133,12 +133,12 @@ namespace SignInServices.Code
             });
         }
 
-        public bool ChangePassword(string userName, string oldPaassword, string newPassword)
+        public bool ChangePassword(string userName, string oldPassword, string newPassword)
         {
             return Write(users =>
             {
                 var user = Named(users, userName);
-                if (user == null || user.Password != SSOHelper.HashPassword(oldPaassword))
+                if (user == null || user.Password != SSOHelper.HashPassword(oldPassword))
                     return false;
                 user.Password = SSOHelper.HashPassword(newPassword);
                 user.LastPasswordChangeDate = DateTime.Now;

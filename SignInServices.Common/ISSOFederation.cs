@@ -8,7 +8,7 @@ namespace SignInServices.Common
         void DeleteUser(string userName);
         bool UserExists(string userName);
         void UpdateUser(string userName, string password, string eMail, bool isActive);
-        bool ChangePassword(string userName, string oldPaassword, string newPassword);
+        bool ChangePassword(string userName, string oldPassword, string newPassword);
         PasswordResetResultType ResetPassword(string emailAddress);
         string RetrievePassword(string userName);
         IList<AuthenticatedUser> FindUsersByEmail(string EmailAddress);
