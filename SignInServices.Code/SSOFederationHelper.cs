@@ -28,10 +28,8 @@ namespace SignInServices.Code
         static ISSOFederation loadFederationType()
         {
             string federationTypeName = WebConfigurationManager.AppSettings["federationType"];
-            Type t = Type.GetType(federationTypeName);
-            object o = Activator.CreateInstance(t);
             // Gives null if the created type does not implement ISSOFederation.
-            return o as ISSOFederation;
+            return Activator.CreateInstance(Type.GetType(federationTypeName)) as ISSOFederation;
         }
     }
 }
